@@ -34,7 +34,7 @@ namespace Rallaria.Controls
             InitializeComponent();
 
             _parentForm                 = parentForm;
-            _currentMode                = ControlMode.Create;
+            _currentMode                = ControlMode.AddNew;
             _currentPhoneNumber         = _RallariaWS.GetNewPhoneNumberObject();
             _currentPhoneNumber.AutoID  = -1;
         }
@@ -47,7 +47,7 @@ namespace Rallaria.Controls
 
         public void CopyPhoneName(PhoneNumber copiedPhoneNumber)
         {
-            _currentMode = ControlMode.Create;
+            _currentMode = ControlMode.AddNew;
 
             _currentPhoneNumber.SConnection = copiedPhoneNumber.SConnection;
             _currentPhoneNumber.SzService = copiedPhoneNumber.SzService;
@@ -226,7 +226,7 @@ namespace Rallaria.Controls
         /// </summary>
         private void ChangesSavedAndCloseForm()
         {
-            if (_currentMode == ControlMode.Create && OnCloseDefinition != null)
+            if (_currentMode == ControlMode.AddNew && OnCloseDefinition != null)
             {
                 this.OnCloseDefinition(_currentPhoneNumber);
             }

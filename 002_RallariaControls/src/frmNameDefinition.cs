@@ -74,7 +74,7 @@ namespace Rallaria.Controls
             this.SzUserIDs = UserIDs;
 
             //New document
-            _currentMode = ControlMode.New;
+            _currentMode = ControlMode.AddNew;
             // Marked dirty so that saving a new name always asks the parent to restart and refresh
             // its list.
             _currentPhoneName = _rallariaWS.GetNewPhoneNameObject();
@@ -107,7 +107,7 @@ namespace Rallaria.Controls
             // Keeps the fresh object made in the constructor and copies only the name-level fields
             // onto it. The source's phone numbers are not loaded, since Load fetches numbers only
             // in Edit mode. Must be called before the form is shown.
-            _currentMode = ControlMode.New;
+            _currentMode = ControlMode.AddNew;
             _currentPhoneName.SzPassword = selectedPhoneName.SzPassword;
             _currentPhoneName.SzSoundFile = selectedPhoneName.SzSoundFile;
             _currentPhoneName.SzUserID = selectedPhoneName.SzUserID;
@@ -137,7 +137,7 @@ namespace Rallaria.Controls
         private void frmNameDefinition_Load(object sender, EventArgs e)
         {
             // In New mode, which copy also uses, connections cannot be added.
-            btnNew.Enabled = (_currentMode != ControlMode.New);
+            btnNew.Enabled = (_currentMode != ControlMode.AddNew);
 
             // Numbers are fetched only in Edit mode, keyed by the stored user name. A new or
             // copied name starts with no connections.
@@ -317,7 +317,7 @@ namespace Rallaria.Controls
                     phoneNumber.SzUserName = _currentPhoneName.SzUserName;
                 }
 
-                if (_currentMode == ControlMode.New)
+                if (_currentMode == ControlMode.AddNew)
                 {
                     //Add new phone name
                     result2 = _rallariaWS.AddNewPhoneName(_currentPhoneName, pNumbers, PopulateClientLogInfoObject());

@@ -7,6 +7,177 @@ namespace Rallaria.Controls.com.Rallaria {
     
     
     /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.233")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="RallariaWSSoap", Namespace="http://tempuri.org/")]
+    public partial class RallariaWS : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        /// <remarks/>
+        public RallariaWS() {
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/IsValidLicense", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool IsValidLicense() {
+            object[] results = this.Invoke("IsValidLicense", new object[0]);
+            return ((bool)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/IsMDBReadOnly", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool IsMDBReadOnly() {
+            object[] results = this.Invoke("IsMDBReadOnly", new object[0]);
+            return ((bool)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/HealMDB", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int HealMDB() {
+            object[] results = this.Invoke("HealMDB", new object[0]);
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/RefreshApplication", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void RefreshApplication() {
+            this.Invoke("RefreshApplication", new object[0]);
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetNewPhoneNameObject", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public PhoneName GetNewPhoneNameObject() {
+            object[] results = this.Invoke("GetNewPhoneNameObject", new object[0]);
+            return ((PhoneName)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetNewPhoneNumberObject", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public PhoneNumber GetNewPhoneNumberObject() {
+            object[] results = this.Invoke("GetNewPhoneNumberObject", new object[0]);
+            return ((PhoneNumber)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetNewGroupObject", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public Group GetNewGroupObject() {
+            object[] results = this.Invoke("GetNewGroupObject", new object[0]);
+            return ((Group)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetNewNameListObject", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public NameList GetNewNameListObject() {
+            object[] results = this.Invoke("GetNewNameListObject", new object[0]);
+            return ((NameList)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetPhoneNames", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public PhoneName[] GetPhoneNames() {
+            object[] results = this.Invoke("GetPhoneNames", new object[0]);
+            return ((PhoneName[])(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetPhoneNumberbyUserName", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public PhoneNumber[] GetPhoneNumberbyUserName(string userName) {
+            object[] results = this.Invoke("GetPhoneNumberbyUserName", new object[] {
+                        userName});
+            return ((PhoneNumber[])(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetSchedules", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public Schedule[] GetSchedules() {
+            object[] results = this.Invoke("GetSchedules", new object[0]);
+            return ((Schedule[])(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetConnections", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public Connection[] GetConnections() {
+            object[] results = this.Invoke("GetConnections", new object[0]);
+            return ((Connection[])(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetNameListByGroupName", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public NameList[] GetNameListByGroupName(string groupName) {
+            object[] results = this.Invoke("GetNameListByGroupName", new object[] {
+                        groupName});
+            return ((NameList[])(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetNameListByID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public NameList GetNameListByID(int autoID) {
+            object[] results = this.Invoke("GetNameListByID", new object[] {
+                        autoID});
+            return ((NameList)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/AddNewPhoneName", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public WSResult AddNewPhoneName(PhoneName phoneName, PhoneNumber[] phoneNumbers, ClientLogInfo clientLogInfo) {
+            object[] results = this.Invoke("AddNewPhoneName", new object[] {
+                        phoneName,
+                        phoneNumbers,
+                        clientLogInfo});
+            return ((WSResult)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/UpdatePhoneNameAndPhoneNumbers", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public WSResult UpdatePhoneNameAndPhoneNumbers(PhoneName phoneName, PhoneNumber[] phoneNumbers, PhoneNumber[] removedNumbers, ClientLogInfo clientLogInfo) {
+            object[] results = this.Invoke("UpdatePhoneNameAndPhoneNumbers", new object[] {
+                        phoneName,
+                        phoneNumbers,
+                        removedNumbers,
+                        clientLogInfo});
+            return ((WSResult)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ForceUpdatePhoneNameAndPhoneNumbers", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public WSResult ForceUpdatePhoneNameAndPhoneNumbers(PhoneName phoneName, PhoneNumber[] phoneNumbers, PhoneNumber[] removedNumbers, ClientLogInfo clientLogInfo) {
+            object[] results = this.Invoke("ForceUpdatePhoneNameAndPhoneNumbers", new object[] {
+                        phoneName,
+                        phoneNumbers,
+                        removedNumbers,
+                        clientLogInfo});
+            return ((WSResult)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/DeleteNameLists", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public WSResult DeleteNameLists(NameList[] nameLists, ClientLogInfo clientLogInfo) {
+            object[] results = this.Invoke("DeleteNameLists", new object[] {
+                        nameLists,
+                        clientLogInfo});
+            return ((WSResult)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/InsertNameLists", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public WSResult InsertNameLists(NameList[] nameLists, ClientLogInfo clientLogInfo) {
+            object[] results = this.Invoke("InsertNameLists", new object[] {
+                        nameLists,
+                        clientLogInfo});
+            return ((WSResult)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/LogNameLists", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void LogNameLists(NameList[] addedNameLists, NameList[] deletedNameLists, ClientLogInfo clientLogInfo) {
+            this.Invoke("LogNameLists", new object[] {
+                        addedNameLists,
+                        deletedNameLists,
+                        clientLogInfo});
+        }
+    }
+    
+    /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.233")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -776,5 +947,220 @@ namespace Rallaria.Controls.com.Rallaria {
                 }
             }
         }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.233")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public partial class PhoneName {
+        
+        private bool isDirtyField;
+        
+        private int autoIDField;
+        
+        private string szUserNameField;
+        
+        private string szUserIDField;
+        
+        private string szPasswordField;
+        
+        private string szSoundFileField;
+        
+        private string orgSzUserNameField;
+        
+        private string orgSzUserIDField;
+        
+        private string orgSzPasswordField;
+        
+        private string orgSzSoundFileField;
+        
+        /// <remarks/>
+        public bool IsDirty {
+            get {
+                return this.isDirtyField;
+            }
+            set {
+                this.isDirtyField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int AutoID {
+            get {
+                return this.autoIDField;
+            }
+            set {
+                this.autoIDField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string SzUserName {
+            get {
+                return this.szUserNameField;
+            }
+            set {
+                this.szUserNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string SzUserID {
+            get {
+                return this.szUserIDField;
+            }
+            set {
+                this.szUserIDField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string SzPassword {
+            get {
+                return this.szPasswordField;
+            }
+            set {
+                this.szPasswordField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string SzSoundFile {
+            get {
+                return this.szSoundFileField;
+            }
+            set {
+                this.szSoundFileField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string OrgSzUserName {
+            get {
+                return this.orgSzUserNameField;
+            }
+            set {
+                this.orgSzUserNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string OrgSzUserID {
+            get {
+                return this.orgSzUserIDField;
+            }
+            set {
+                this.orgSzUserIDField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string OrgSzPassword {
+            get {
+                return this.orgSzPasswordField;
+            }
+            set {
+                this.orgSzPasswordField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string OrgSzSoundFile {
+            get {
+                return this.orgSzSoundFileField;
+            }
+            set {
+                this.orgSzSoundFileField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.233")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public partial class NameList {
+        
+        private int autoIDField;
+        
+        private string szUserNameField;
+        
+        private string szGroupNameField;
+        
+        /// <remarks/>
+        public int AutoID {
+            get {
+                return this.autoIDField;
+            }
+            set {
+                this.autoIDField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string SzUserName {
+            get {
+                return this.szUserNameField;
+            }
+            set {
+                this.szUserNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string SzGroupName {
+            get {
+                return this.szGroupNameField;
+            }
+            set {
+                this.szGroupNameField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.233")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public enum EntityState {
+        
+        /// <remarks/>
+        Detached,
+        
+        /// <remarks/>
+        Unchanged,
+        
+        /// <remarks/>
+        Added,
+        
+        /// <remarks/>
+        Deleted,
+        
+        /// <remarks/>
+        Modified
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.233")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public enum WSResultType {
+        
+        /// <remarks/>
+        RecordChanged,
+        
+        /// <remarks/>
+        RecordsRemovedByOther,
+        
+        /// <remarks/>
+        RecDeletedByAnotherUser,
+        
+        /// <remarks/>
+        FailedDuringUpdate
     }
 }
