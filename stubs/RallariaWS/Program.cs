@@ -11,7 +11,7 @@ using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace RallariaWS
+namespace RallariaWSStandIn
 {
     public static class Program
     {

@@ -8,7 +8,7 @@ using System.Linq;
 using System.Xml.Serialization;
 using Rallaria.Controls.com.Rallaria;
 
-namespace RallariaWS
+namespace RallariaWSStandIn
 {
     /// <summary>
     /// The data file's contents.
