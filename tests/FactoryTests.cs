@@ -35,15 +35,18 @@ namespace Rallaria.Controls.Tests
         }
 
         [Fact]
-        public void RunningServiceEndsAtTheRefusedLicence()
+        public void RunningServiceEndsAtTheRefusedLicenceEachTime()
         {
             Machine.PointSettingsAt(service.Url);
-            RallariaWS client = new RallariaWS();
+            for (int i = 0; i < 3; i++)
+            {
+                RallariaWS client = new RallariaWS();
 
-            List<Shown> shown = Modals.Answer(() => client = Connect(ControlName.Group), Modals.Reply(DialogResult.OK));
+                List<Shown> shown = Modals.Answer(() => client = Connect(ControlName.Group), Modals.Reply(DialogResult.OK));
 
-            Assert.Null(client);
-            Assert.Equal("Licence", shown.Single().Caption);
+                Assert.Null(client);
+                Assert.Equal("Licence", shown.Single().Caption);
+            }
         }
 
         [Fact]

@@ -152,6 +152,7 @@ namespace Rallaria.Controls.Custom
                 if (response == null) { return false; }
                 StreamReader reader = new StreamReader(response.GetResponseStream());
                 string line = reader.ReadToEnd();
+                response.Close();
 
                 // Any successful response body that lacks this marker, such as a default web
                 // server page on the same port, counts as the service being down and falls through
