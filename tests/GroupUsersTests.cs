@@ -75,7 +75,7 @@ namespace Rallaria.Controls.Tests
         }
 
         [Fact]
-        public void DeleteOfANameRemovedMeanwhileIsReportedAndNothingIsInserted()
+        public void DeleteOfANameRemovedMeanwhileIsSentAgainOnOK()
         {
             frmGroupUsers form = Edit("Maintenance");
             NameList mary = service.Client.GetNameListByGroupName("Maintenance").Single(n => n.SzUserName == "Mary Jones");
@@ -85,9 +85,30 @@ namespace Rallaria.Controls.Tests
 
             List<Shown> shown = Modals.Answer(() => Private.Click(form, "btnExit_Click"), Modals.Reply(DialogResult.OK));
 
-            Assert.Equal(new[] { "Concurrency problem", "" }, shown.Select(s => s.Caption));
-            Assert.StartsWith("Unknown error!", shown[1].Text);
-            Assert.Equal(new[] { "John Smith" }, Stored());
+            Assert.Equal("Records has changed, click OK to save your changes or Cancel to discard", shown.Single().Text);
+            Assert.Equal(new[] { "Mary Jones" }, Stored());
+        }
+
+        [Fact]
+        public void InsertThatFailsAfterTheDeletesKeepsTheListOpenAndIsSentAgainOnOK()
+        {
+            frmGroupUsers form = Edit("Maintenance");
+            Select(form, "lwAvailableUsers", "Night Shift");
+            Private.Click(form, "btnAddUser_Click");
+            service.RemoveName("Night Shift");
+
+            Assert.Equal("Concurrency problem", Modals.Answer(() => Private.Click(form, "btnExit_Click")).Single().Caption);
+            Assert.False(form.IsDisposed);
+            Assert.Equal(new[] { "John Smith", "Night Shift", "Mary Jones" }, Shown(form));
+            Assert.Empty(Stored());
+
+            Modals.Answer(() => Private.Click(form, "btnExit_Click"), box =>
+            {
+                service.Client.AddNewPhoneName(new PhoneName { SzUserName = "Night Shift", SzUserID = "1003", SzPassword = "33" }, new PhoneNumber[0], StandIn.OtherUser());
+                box.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal(new[] { "John Smith", "Night Shift", "Mary Jones" }, Stored());
+            Assert.True(form.IsDisposed);
         }
     }
 }

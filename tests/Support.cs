@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Rallaria.Controls.com.Rallaria;
 using Rallaria.CtrlCommon;
 using Xunit;
@@ -58,6 +59,17 @@ namespace Rallaria.Controls.Tests
         public PhoneName Name(string userName)
         {
             return Client.GetPhoneNames().Single(n => n.SzUserName == userName);
+        }
+
+        /// <summary>
+        /// Another user's removal of a name from the phone book, made in the data file.
+        /// </summary>
+        public void RemoveName(string userName)
+        {
+            XDocument data = XDocument.Load(DataFile);
+            data.Descendants().Where(e => e.Name.LocalName == "PhoneName" && e.Elements().Any(f => f.Value == userName)).Remove();
+            data.Save(DataFile);
+            Client.RefreshApplication();
         }
 
         public static ClientLogInfo OtherUser()

@@ -230,7 +230,11 @@ namespace Rallaria.Controls
         }
         
         // Methods
-        private void ChangesSavedAndCloseForm()
+        /// <summary>
+        /// Returns false when the form stays open: the old records were deleted but the list
+        /// was not inserted.
+        /// </summary>
+        private Boolean ChangesSavedAndCloseForm()
         {
             NameList tmpNameList;
             // Every item still listed is queued for insert, including unchanged ones. Together
@@ -249,8 +253,9 @@ namespace Rallaria.Controls
                 if (_changesMade)
                 {
                     // Deletes run first, and && skips the inserts when the deletes fail. The
-                    // queues are cleared only after both succeed.
-                    if (DeleteSelectedNameLists() && InsertSelectedNameLists())
+                    // queues are cleared after both succeed, or when only the inserts fail.
+                    Boolean deleted = DeleteSelectedNameLists();
+                    if (deleted && InsertSelectedNameLists())
                     {
                         _RallariaWS.LogNameLists(_nameListsToAdd.ToArray(), _nameListsToDelete.ToArray(), PopulateClientLogInfoObject());
                         _nameListsToDelete.Clear();
@@ -259,10 +264,17 @@ namespace Rallaria.Controls
     
                     // This runs whenever something was changed, whether or not the save succeeded.
                     _parentForm.SetNeedRestart();                    
+                    if (deleted && _nameListsToAdd.Count > 0)
+                    {
+                        // The list is kept on the open form, and the next Exit inserts it again.
+                        _nameListsToDelete.Clear();
+                        _nameListsToAdd.Clear();
+                        return false;
+                    }
                 }
             }
             Close();
-
+            return true;
         }
 
         // This function populates the ClientLogInfo object.
@@ -297,6 +309,9 @@ namespace Rallaria.Controls
                 {
                     if (MessageBox.Show("Records has changed, click OK to save your changes or Cancel to discard", "Concurrency problem", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
                     {
+                        // Saving anyway deletes the group's records as stored now.
+                        _nameListsToDelete = new List<NameList>(_RallariaWS.GetNameListByGroupName(_currentGroup.SzGroupName));
+                        result = _RallariaWS.DeleteNameLists(_nameListsToDelete.ToArray(), PopulateClientLogInfoObject());
                         if (result.Success)
                         {
                             return true; // No further action.
@@ -356,6 +371,7 @@ namespace Rallaria.Controls
                 {
                     if (MessageBox.Show("Records has changed, click OK to save your changes or Cancel to discard", "Concurrency problem", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
                     {
+                        result = _RallariaWS.InsertNameLists(_nameListsToAdd.ToArray(), PopulateClientLogInfoObject());
                         if (result.Success)
                         {
                             return true; // No further action.
@@ -609,9 +625,11 @@ namespace Rallaria.Controls
 
         private void btnExit_Click(object sender, EventArgs e)
         {
-             ChangesSavedAndCloseForm();
-             // Reloading queues the group's current records for delete again.
-             DataBindSelectedUsersList();
+             if (ChangesSavedAndCloseForm())
+             {
+                 // Reloading queues the group's current records for delete again.
+                 DataBindSelectedUsersList();
+             }
         }
 
         private void btnHelp_Click(object sender, EventArgs e)

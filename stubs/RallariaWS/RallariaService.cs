@@ -283,8 +283,18 @@ namespace RallariaWSStandIn
             return Save();
         }
 
+        /// <summary>
+        /// A name no longer in the phone book fails as RecDeletedByAnotherUser, and nothing is inserted.
+        /// </summary>
         public WSResult InsertNameLists(NameList[] nameLists, ClientLogInfo clientLogInfo)
         {
+            foreach (NameList nameList in nameLists)
+            {
+                if (!_data.PhoneNames.Exists(n => n.SzUserName == nameList.SzUserName))
+                {
+                    return Failure(WSResultType.RecDeletedByAnotherUser, nameList.SzUserName + " is no longer in the phone book.");
+                }
+            }
             foreach (NameList nameList in nameLists)
             {
                 nameList.AutoID = NextID(_data.NameLists.Select(n => n.AutoID));
