@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using Rallaria.Controls.com.Rallaria;
 using Xunit;
 
@@ -21,9 +20,14 @@ namespace Rallaria.Controls.Tests
         private frmNameDefinition Edit(string userName, params string[] userIDs)
         {
             frmNameDefinition form = Build.NameDefinition(service.Client, list, userIDs.ToList());
-            form.EditPhoneName(service.Name(userName));
+            form.EditPhoneName(Listed(userName));
             form.Show();
             return form;
+        }
+
+        private PhoneName Listed(string userName)
+        {
+            return Private.Get<BindingSource>(list, "PhoneNameBindingSource").Cast<PhoneName>().Single(n => n.SzUserName == userName);
         }
 
         private static List<Shown> Save(frmNameDefinition form, params DialogResult[] answers)
@@ -211,17 +215,32 @@ namespace Rallaria.Controls.Tests
         }
 
         [Fact]
-        public void UpdateOfANameRemovedMeanwhileIsRefused()
+        public void UpdateOfANameRemovedMeanwhileIsRefusedAndTheListKeepsTheStoredName()
         {
+            PhoneName listed = Listed("Mary Jones");
             frmNameDefinition form = Edit("Mary Jones");
-            XDocument data = XDocument.Load(service.DataFile);
-            data.Descendants().Where(e => e.Name.LocalName == "PhoneName" && e.Elements().Any(f => f.Value == "Mary Jones")).Remove();
-            data.Save(service.DataFile);
-            service.Client.RefreshApplication();
+            service.RemoveName("Mary Jones");
+            Private.SetText(form, "tboxName", "Mary Brown");
 
             Assert.StartsWith("Record(s) has been removed by another user", Save(form).Single().Text);
             Assert.False(form.IsDisposed);
-            Assert.DoesNotContain(service.Client.GetPhoneNames(), n => n.SzUserName == "Mary Jones");
+            Assert.DoesNotContain(service.Client.GetPhoneNames(), n => n.SzUserName.StartsWith("Mary"));
+            Assert.Equal("Mary Jones", listed.SzUserName);
+        }
+
+        [Fact]
+        public void DeletingAnUnsavedRowLeavesNoGapInTheCallOrders()
+        {
+            frmNameDefinition form = Edit("John Smith");
+            BindingSource rows = Rows(form);
+            Private.Call(form, "ClosePhoneNumberDefinitionClick", service.Client.GetNewPhoneNumberObject());
+            Private.Call(form, "ClosePhoneNumberDefinitionClick", service.Client.GetNewPhoneNumberObject());
+            rows.Position = 3;
+            Private.Click(form, "btnDelete_Click");
+            Private.Call(form, "ClosePhoneNumberDefinitionClick", service.Client.GetNewPhoneNumberObject());
+
+            Assert.Equal(new[] { 0, 1, 2, 3, 4 }, rows.Cast<PhoneNumber>().Select(n => n.LCallOrder));
+            Assert.Empty(Private.Get<List<PhoneNumber>>(form, "_removedNumbers"));
         }
     }
 }

@@ -92,7 +92,8 @@ namespace Rallaria.Controls
         public void EditPhoneName(PhoneName editPhoneName)
         {
             // Must be called before the form is shown, because Load reads the mode. The form works
-            // on the caller's object itself, so saved field values are written onto that object.
+            // on the caller's object itself, so saved field values are written onto that object;
+            // an update that is not stored puts the object's stored values back.
             _currentMode = ControlMode.Edit;
             _currentPhoneName = editPhoneName;
         }
@@ -290,7 +291,7 @@ namespace Rallaria.Controls
                 return;
             }
 
-            WSResult result2;
+            WSResult result2 = null;
 
             try
             {
@@ -397,6 +398,15 @@ namespace Rallaria.Controls
                 {
                     MessageBox.Show(ex.Message);
                 }
+            }
+
+            // An update that is not stored leaves the caller's object, which its list shows, as stored.
+            if (_currentMode == ControlMode.Edit && (result2 == null || !result2.Success))
+            {
+                _currentPhoneName.SzUserName = _currentPhoneName.OrgSzUserName;
+                _currentPhoneName.SzSoundFile = _currentPhoneName.OrgSzSoundFile;
+                _currentPhoneName.SzUserID = _currentPhoneName.OrgSzUserID;
+                _currentPhoneName.SzPassword = _currentPhoneName.OrgSzPassword;
             }
         }
 
@@ -554,11 +564,11 @@ namespace Rallaria.Controls
                 int position = PhoneNumberBindingSource.CurrencyManager.Position;
 
                 //Find the last number in the list
-                int lastNumberPosition = PhoneNumberBindingSource.CurrencyManager.Position + 1;
+                int lastNumberPosition = PhoneNumberBindingSource.CurrencyManager.Position;
                 int count = PhoneNumberBindingSource.CurrencyManager.Count - 1;
 
                 // If the deleted row was the last one, selection goes to the row before it.
-                // Otherwise it goes to the position computed before the removal.
+                // Otherwise it stays at the deleted row's position, where the next row now sits.
                 if (position == count)
                 {
                     //Last number in the list
@@ -566,12 +576,21 @@ namespace Rallaria.Controls
                 }
 
                 //Delete new phone number
-                if (((PhoneNumber)PhoneNumberBindingSource.Current).AutoID == -1)
+                if (((PhoneNumber)PhoneNumberBindingSource.Current).AutoID == -1 || ((PhoneNumber)PhoneNumberBindingSource.Current).AutoID == 0)
                 {
 
-                    // A row with AutoID -1 has never been saved. It is only dropped from the list,
-                    // and nothing is sent to the service for it.
+                    // A row with AutoID -1 or 0 has never been saved. It is only dropped from the
+                    // list, and nothing is sent to the service for it. The rows after it move up
+                    // one call order, so the orders keep no gap.
+                    int removedCallOrder = ((PhoneNumber)PhoneNumberBindingSource.Current).LCallOrder;
                     PhoneNumberBindingSource.CurrencyManager.RemoveAt(PhoneNumberBindingSource.CurrencyManager.Position);
+                    foreach (PhoneNumber number in _phoneNumbers)
+                    {
+                        if (number.LCallOrder > removedCallOrder)
+                        {
+                            number.LCallOrder = Convert.ToInt32(Utils.CheckForDirty(number, number.LCallOrder, number.LCallOrder - 1));
+                        }
+                    }
 
                 }
                 else
