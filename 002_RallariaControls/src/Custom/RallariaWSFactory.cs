@@ -114,6 +114,7 @@ namespace Rallaria.Controls.Custom
 
                 //Test Connection with Ping
                 PingReply pingStatus = pingURL.Send(testIPAddress, pingTimeout, pingBuffer);
+                pingURL.Dispose();
 
                 //Return success if reported.
                 return (pingStatus.Status == IPStatus.Success);
@@ -210,6 +211,7 @@ namespace Rallaria.Controls.Custom
                     // The dialog result is ignored; the URL is re-read whether the user saved or
                     // cancelled.
                     configForm.ShowDialog();
+                    configForm.Dispose();
 
                     //Re-initialize service info
                     urlString = GetURL(controlName, _rallariaWSObject);
