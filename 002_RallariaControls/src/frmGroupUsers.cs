@@ -275,6 +275,7 @@ namespace Rallaria.Controls
             }
             Close();
             return true;
+
         }
 
         // This function populates the ClientLogInfo object.
