@@ -119,7 +119,7 @@ namespace Rallaria.Controls.Tests
             });
             rows.Position = 1;
             connection = Build.NewConnection(service.Client, form);
-            connection.CopyPhoneName((PhoneNumber)rows.Current);
+            connection.CopyPhoneNumber((PhoneNumber)rows.Current);
             Modals.Answer(() => connection.ShowDialog(), dialog => Private.Click(dialog, "btnOk_Click"));
             rows.Position = 2;
             connection = Build.ConnectionDefinition(service.Client, form);

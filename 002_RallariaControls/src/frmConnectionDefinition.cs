@@ -45,7 +45,7 @@ namespace Rallaria.Controls
             _currentPhoneNumber = editPhoneNumber;
         }
 
-        public void CopyPhoneName(PhoneNumber copiedPhoneNumber)
+        public void CopyPhoneNumber(PhoneNumber copiedPhoneNumber)
         {
             _currentMode = ControlMode.AddNew;
 
@@ -347,8 +347,7 @@ namespace Rallaria.Controls
                         match = Regex.Match(schedule.ScheduleID.Trim(), @"^(.*)\s\(week\s1\sof\s(\d+)\)$");
                         if (match.Success && match.Groups.Count == 3)
                         {
-                            Schedule weekSchedules = listSchedules[listSchedules.IndexOf(schedule)];
-                            weekSchedules.DisplayScheduleID = string.Format("{0} (spans {1} weeks)", match.Groups[1].Value, match.Groups[2].Value);
+                            schedule.DisplayScheduleID = string.Format("{0} (spans {1} weeks)", match.Groups[1].Value, match.Groups[2].Value);
                         }
                         else
                         {

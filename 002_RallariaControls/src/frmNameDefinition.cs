@@ -508,7 +508,7 @@ namespace Rallaria.Controls
 
                 frm.OnCloseDefinition += new frmConnectionDefinition.CloseDefinitionHandler(ClosePhoneNumberDefinitionClick);
 
-                frm.CopyPhoneName(selectedItem);
+                frm.CopyPhoneNumber(selectedItem);
 
                 frm.ShowDialog();
             }
