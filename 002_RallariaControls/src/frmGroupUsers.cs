@@ -30,7 +30,7 @@ namespace Rallaria.Controls
         private System.Windows.Forms.Label lblSelectedUsers;
         private System.Windows.Forms.BindingSource AvailableUsersBindingSource;
 
-        private RallariaWS _RallariaWS = RallariaWSFactory.GetNewRallariaWSObject(Custom.ControlName.Group);
+        private RallariaWS _RallariaWS = RallariaWSFactory.GetNewRallariaWSObject(ControlName.Group);
         private List<NameList> _nameListsToDelete, _nameListsToAdd;
         private Group _currentGroup;
         private frmGroupList _parentForm ;
@@ -229,7 +229,6 @@ namespace Rallaria.Controls
             this.PerformLayout();
         }
         
-        // Methods
         /// <summary>
         /// Returns false when the form stays open: the old records were deleted but the list
         /// was not inserted.
@@ -279,9 +278,9 @@ namespace Rallaria.Controls
         }
 
         // This function populates the ClientLogInfo object.
-        private com.Rallaria.ClientLogInfo PopulateClientLogInfoObject()
+        private ClientLogInfo PopulateClientLogInfoObject()
         {
-            com.Rallaria.ClientLogInfo tmpClientLogInfo = new Rallaria.Controls.com.Rallaria.ClientLogInfo();
+            ClientLogInfo tmpClientLogInfo = new ClientLogInfo();
             tmpClientLogInfo.RemotePCName = Dns.GetHostName();
             // Each web service call builds a new log object, so the host lookup is repeated for
             // each call.
